@@ -6,7 +6,6 @@ namespace Dalrazo.Planner.Api.Repositorios.Contextos.Configuraciones.Sqlite
     using Dalrazo.Bd.Modelos;
     using Dalrazo.EF.Servicios;
     using Dalrazo.Inyecciones.Atributos;
-    using Dalrazo.Planner.Api.Repositorios.Configuraciones;
     using Dalrazo.Planner.Api.Repositorios.Contextos.Modelos;
     
     [Servicio(contratoOImplementacion: typeof(IConfiguradorDeContextoBd<ContextoPlanner>), vida: ServiceLifetime.Singleton)]
@@ -15,7 +14,7 @@ namespace Dalrazo.Planner.Api.Repositorios.Contextos.Configuraciones.Sqlite
         
         public const string TABLA = "PLN_ACTIVIDADES";
         
-        public override ControladorBD Controlador => ControladorBD.sqlite;
+        public override ControladorBD Controlador => ControladorBD.SqLite;
         
         public override void Configure(EntityTypeBuilder<Dalrazo.Planner.Api.Repositorios.Contextos.Modelos.Actividad> entity)
         {

@@ -6,7 +6,6 @@ namespace Dalrazo.Planner.Api.Repositorios.Contextos.Configuraciones.Sqlite
     using Dalrazo.Bd.Modelos;
     using Dalrazo.EF.Servicios;
     using Dalrazo.Inyecciones.Atributos;
-    using Dalrazo.Planner.Api.Repositorios.Configuraciones;
     using Dalrazo.Planner.Api.Repositorios.Contextos.Modelos;
     using System.Text.Json;
     
@@ -22,7 +21,7 @@ namespace Dalrazo.Planner.Api.Repositorios.Contextos.Configuraciones.Sqlite
         /// </summary>
         private readonly JsonSerializerOptions opciones;
         
-        public override ControladorBD Controlador => ControladorBD.sqlite;
+        public override ControladorBD Controlador => ControladorBD.SqLite;
         
         public ConfiguracionDeAjusteUsuario(JsonSerializerOptions p_opciones)
         {

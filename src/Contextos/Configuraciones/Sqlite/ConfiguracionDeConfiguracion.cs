@@ -1,21 +1,69 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.ChangeTracking;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
 using Dalrazo.Bd.Modelos;
 using Dalrazo.EF.Servicios;
 using Dalrazo.Inyecciones.Atributos;
+using Dalrazo.Planner.Api.Abstracciones.Modelos;
 using Dalrazo.Planner.Api.Repositorios.Contextos.Modelos;
 
 namespace Dalrazo.Planner.Api.Repositorios.Contextos.Configuraciones.Sqlite;
 
 /// <summary>
-/// Declares only the table name and SQLite controller for Configuracion; no columns or keys are
-/// mapped in this class.
+/// Maps Configuracion to PLN_CONFIGURACIONES; Modo and Semana are stored as their names and Reglas
+/// as the comma-separated names of its rules.
 /// </summary>
 [Servicio(typeof(IConfiguradorDeContextoBd<ContextoPlanner>))]
 public class ConfiguracionDeConfiguracion :
  ConfiguradorDeContextoBd<ContextoPlanner, Configuracion>
 {
   public const string TABLA = "PLN_CONFIGURACIONES";
+
+  public override void Configure(EntityTypeBuilder<Configuracion> entity)
+  {
+    entity.ToTable(TABLA);
+    entity.HasKey(e => new { e.Cod }).HasName($"{TABLA}_PK");
+
+    entity.Property(e => e.Cod)
+     .HasColumnName($"{nameof(Configuracion.Cod)}".ToUpper())
+     .ValueGeneratedOnAdd()
+     .IsRequired();
+    entity.Property(e => e.Nombre)
+     .HasColumnName($"{nameof(Configuracion.Nombre)}".ToUpper())
+     .HasMaxLength(40)
+     .IsUnicode()
+     .IsRequired();
+    entity.Property(e => e.Modo)
+     .HasColumnName($"{nameof(Configuracion.Modo)}".ToUpper())
+     .HasConversion<string>()
+     .HasMaxLength(20)
+     .IsUnicode(false)
+     .IsRequired();
+    entity.Property(e => e.Particion)
+     .HasColumnName($"{nameof(Configuracion.Particion)}".ToUpper())
+     .IsRequired();
+    entity.Property(e => e.Semana)
+     .HasColumnName($"{nameof(Configuracion.Semana)}".ToUpper())
+     .HasConversion<string>()
+     .HasMaxLength(20)
+     .IsUnicode(false)
+     .IsRequired();
+    entity.Property(e => e.Reglas)
+     .HasColumnName($"{nameof(Configuracion.Reglas)}".ToUpper())
+     .HasMaxLength(100)
+     .IsUnicode(false)
+     .HasConversion(
+      e => string.Join(",", e!),
+      e => e.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(Enum.Parse<ReglaCalculo>).ToArray(),
+      new ValueComparer<ReglaCalculo[]?>(
+       (e1, e2) => e1 == null && e2 == null || e1 != null && e2 != null && e1.SequenceEqual(e2),
+       c => c!.Aggregate(0, (a, v) => HashCode.Combine(a, v.GetHashCode())),
+       c => c!.ToArray()
+      )
+     )
+     .IsRequired();
+  }
 
   public override ControladorBD Controlador => ControladorBD.SqLite;
   public ConfiguracionDeConfiguracion()

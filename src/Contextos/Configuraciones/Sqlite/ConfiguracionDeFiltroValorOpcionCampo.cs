@@ -19,7 +19,7 @@ public class ConfiguracionDeFiltroValorOpcionCampo : ConfiguradorDeContextoBd<Co
     public const string TABLA = "PLN_FILTROS_VALORES_OPCIONES_CAMPOS";
 
     private readonly JsonSerializerOptions opciones;
-    public override ControladorBD Controlador => ControladorBD.PLANNER;
+    public override ControladorBD Controlador => ControladorBD.SqLite;
 
     public ConfiguracionDeFiltroValorOpcionCampo(JsonSerializerOptions p_opciones) => opciones = p_opciones;
 

@@ -20,7 +20,7 @@ public class ConfiguracionDeGrupo : ConfiguradorDeContextoBd<ContextoPlanner, Gr
     public const string TABLA = "PLN_GRUPOS";
 
     private readonly JsonSerializerOptions opciones;
-    public override ControladorBD Controlador => ControladorBD.PLANNER;
+    public override ControladorBD Controlador => ControladorBD.SqLite;
 
     public ConfiguracionDeGrupo(JsonSerializerOptions p_opciones) => opciones = p_opciones;
 

@@ -15,7 +15,7 @@ namespace Dalrazo.Planner.Api.Repositorios.Contextos.Configuraciones.Sqlite;
 public class ConfiguracionDeGrupoRecurso : ConfiguradorDeContextoBd<ContextoPlanner, GrupoRecurso>
 {
     public const string TABLA = "PLN_GRUPOS_RECURSOS";
-    public override ControladorBD Controlador => ControladorBD.PLANNER;
+    public override ControladorBD Controlador => ControladorBD.SqLite;
 
     public override void Configure(EntityTypeBuilder<GrupoRecurso> entity)
     {

@@ -15,7 +15,7 @@ namespace Dalrazo.Planner.Api.Repositorios.Contextos.Configuraciones.Sqlite;
 public class ConfiguracionDeGrupoTarea : ConfiguradorDeContextoBd<ContextoPlanner, GrupoTarea>
 {
     public const string TABLA = "PLN_GRUPOS_TAREAS";
-    public override ControladorBD Controlador => ControladorBD.PLANNER;
+    public override ControladorBD Controlador => ControladorBD.SqLite;
 
     public override void Configure(EntityTypeBuilder<GrupoTarea> entity)
     {

@@ -21,7 +21,7 @@ public class ConfiguracionDeMovimiento(JsonSerializerOptions p_opciones) : Confi
 
     private readonly JsonSerializerOptions opciones = p_opciones;
 
-    public override ControladorBD Controlador => ControladorBD.SQLITE;
+    public override ControladorBD Controlador => ControladorBD.SqLite;
 
     public override void Configure(EntityTypeBuilder<Movimiento> entity)
     {
@@ -34,20 +34,20 @@ public class ConfiguracionDeMovimiento(JsonSerializerOptions p_opciones) : Confi
 
         // Column names are the upper-cased property names, so renaming a property renames its
         // column.
-        entity.Property(e => e.Cod).HasColumnName(nameof(e.Cod).ToUpper())
+        entity.Property(e => e.Cod).HasColumnName(nameof(Movimiento.Cod).ToUpper())
             .ValueGeneratedOnAdd()
             .IsRequired();
-        entity.Property(e => e.Fecha).HasColumnName(nameof(e.Fecha).ToUpper())
+        entity.Property(e => e.Fecha).HasColumnName(nameof(Movimiento.Fecha).ToUpper())
             .IsRequired();
-        entity.Property(e => e.Concepto).HasColumnName(nameof(e.Concepto).ToUpper())
+        entity.Property(e => e.Concepto).HasColumnName(nameof(Movimiento.Concepto).ToUpper())
             .HasMaxLength(100)
             .IsUnicode()
             .IsRequired(false);
-        entity.Property(e => e.Cantidad).HasColumnName(nameof(e.Cantidad).ToUpper())
+        entity.Property(e => e.Cantidad).HasColumnName(nameof(Movimiento.Cantidad).ToUpper())
             .IsRequired();
         // Extra is stored as JSON text; null stays null both ways, so an absent dictionary is
         // never written as "null" or "{}".
-        entity.Property(e => e.Extra).HasColumnName(nameof(e.Extra).ToUpper())
+        entity.Property(e => e.Extra).HasColumnName(nameof(Movimiento.Extra).ToUpper())
             .IsUnicode()
             .HasConversion(e => e == null ? null : JsonSerializer.Serialize(e, opciones),
                 e => e == null ? null : JsonSerializer.Deserialize<Dictionary<string, string>>(e, opciones),

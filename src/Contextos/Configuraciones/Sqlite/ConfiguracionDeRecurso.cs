@@ -21,7 +21,7 @@ public class ConfiguracionDeRecurso(JsonSerializerOptions p_opciones) : Configur
 
     private readonly JsonSerializerOptions opciones = p_opciones;
 
-    public override ControladorBD Controlador => ControladorBD.SQLITE;
+    public override ControladorBD Controlador => ControladorBD.SqLite;
 
     public override void Configure(EntityTypeBuilder<Recurso> entity)
     {
@@ -30,25 +30,25 @@ public class ConfiguracionDeRecurso(JsonSerializerOptions p_opciones) : Configur
         entity.HasKey(e => new { e.Cod })
             .HasName($"{TABLA}_PK");
 
-        entity.Property(e => e.Cod).HasColumnName(nameof(e.Cod).ToUpper())
+        entity.Property(e => e.Cod).HasColumnName(nameof(Recurso.Cod).ToUpper())
             .ValueGeneratedOnAdd()
             .IsRequired();
         // Nombre is required and limited to 40 characters; Descripcion has the same limit but may
         // be null.
-        entity.Property(e => e.Nombre).HasColumnName(nameof(e.Nombre).ToUpper())
+        entity.Property(e => e.Nombre).HasColumnName(nameof(Recurso.Nombre).ToUpper())
             .HasMaxLength(40)
             .IsUnicode()
             .IsRequired();
-        entity.Property(e => e.Descripcion).HasColumnName(nameof(e.Descripcion).ToUpper())
+        entity.Property(e => e.Descripcion).HasColumnName(nameof(Recurso.Descripcion).ToUpper())
             .HasMaxLength(40)
             .IsUnicode();
         // Imagen is mapped as non-Unicode text and may be null.
-        entity.Property(e => e.Imagen).HasColumnName(nameof(e.Imagen).ToUpper())
+        entity.Property(e => e.Imagen).HasColumnName(nameof(Recurso.Imagen).ToUpper())
             .IsUnicode(false)
             .IsRequired(false);
         // Extra is stored as JSON text and null stays null. The comparer checks entries in
         // enumeration order, so the same pairs in a different order count as a change.
-        entity.Property(e => e.Extra).HasColumnName(nameof(e.Extra).ToUpper())
+        entity.Property(e => e.Extra).HasColumnName(nameof(Recurso.Extra).ToUpper())
             .IsUnicode()
             .HasConversion(e => e == null ? null : JsonSerializer.Serialize(e, opciones),
                 e => e == null ? null : JsonSerializer.Deserialize<Dictionary<string, string>>(e, opciones),

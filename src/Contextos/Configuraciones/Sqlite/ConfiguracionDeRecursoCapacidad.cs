@@ -19,7 +19,7 @@ public class ConfiguracionDeRecursoCapacidad(JsonSerializerOptions p_opciones) :
 
     private readonly JsonSerializerOptions opciones = p_opciones;
 
-    public override ControladorBD Controlador => ControladorBD.SQLITE;
+    public override ControladorBD Controlador => ControladorBD.SqLite;
 
     public override void Configure(EntityTypeBuilder<RecursoCapacidad> entity)
     {
@@ -31,11 +31,11 @@ public class ConfiguracionDeRecursoCapacidad(JsonSerializerOptions p_opciones) :
             .HasName($"{TABLA}_PK");
 
         // Inicio, Fin and Horas are all required; nothing here checks that Fin falls after Inicio.
-        entity.Property(e => e.Inicio).HasColumnName(nameof(e.Inicio).ToUpper())
+        entity.Property(e => e.Inicio).HasColumnName(nameof(RecursoCapacidad.Inicio).ToUpper())
             .IsRequired();
-        entity.Property(e => e.Fin).HasColumnName(nameof(e.Fin).ToUpper())
+        entity.Property(e => e.Fin).HasColumnName(nameof(RecursoCapacidad.Fin).ToUpper())
             .IsRequired();
-        entity.Property(e => e.Horas).HasColumnName(nameof(e.Horas).ToUpper())
+        entity.Property(e => e.Horas).HasColumnName(nameof(RecursoCapacidad.Horas).ToUpper())
             .IsRequired();
 
         // Capacities are deleted together with their resource.

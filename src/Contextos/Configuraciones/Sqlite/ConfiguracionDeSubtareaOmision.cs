@@ -16,7 +16,7 @@ public class ConfiguracionDeSubtareaOmision : ConfiguradorDeContextoBd<ContextoP
 {
     public const string TABLA = "PLN_SUBTAREAS_OMISIONES";
 
-    public override ControladorBD Controlador => ControladorBD.SQLITE;
+    public override ControladorBD Controlador => ControladorBD.SqLite;
 
     public override void Configure(EntityTypeBuilder<SubtareaOmision> entity)
     {

@@ -22,7 +22,7 @@ public class ConfiguracionDeTarea : ConfiguradorDeContextoBd<ContextoPlanner, Ta
     public const string TABLA = "PLN_TAREAS";
     private readonly JsonSerializerOptions opciones;
 
-    public override ControladorBD Controlador => ControladorBD.Sqlite;
+    public override ControladorBD Controlador => ControladorBD.SqLite;
 
     /// <summary>
     /// The injected JSON options are used both to write and to read Extra, so changing them can

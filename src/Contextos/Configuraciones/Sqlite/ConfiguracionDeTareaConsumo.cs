@@ -15,7 +15,7 @@ public class ConfiguracionDeTareaConsumo : ConfiguradorDeContextoBd<ContextoPlan
 {
     public const string TABLA = "PLN_TAREAS_CONSUMOS";
 
-    public override ControladorBD Controlador => ControladorBD.Sqlite;
+    public override ControladorBD Controlador => ControladorBD.SqLite;
 
     public override void Configure(EntityTypeBuilder<TareaConsumo> entity)
     {

@@ -16,7 +16,7 @@ public class ConfiguracionDeTareaDependencia : ConfiguradorDeContextoBd<Contexto
 {
     public const string TABLA = "PLN_TAREAS_DEPENDENCIASS";
 
-    public override ControladorBD Controlador => ControladorBD.Sqlite;
+    public override ControladorBD Controlador => ControladorBD.SqLite;
 
     public override void Configure(EntityTypeBuilder<TareaDependencia> entity)
     {

@@ -15,7 +15,7 @@ public class ConfiguracionDeTareaProducto : ConfiguradorDeContextoBd<ContextoPla
 {
     public const string TABLA = "PLN_TAREAS_PRODUCTOS";
 
-    public override ControladorBD Controlador => ControladorBD.Sqlite;
+    public override ControladorBD Controlador => ControladorBD.SqLite;
 
     public override void Configure(EntityTypeBuilder<TareaProducto> entity)
     {

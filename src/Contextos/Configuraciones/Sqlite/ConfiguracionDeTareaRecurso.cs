@@ -15,7 +15,7 @@ public class ConfiguracionDeTareaRecurso : ConfiguradorDeContextoBd<ContextoPlan
 {
     public const string TABLA = "PLN_TAREAS_RECURSOS";
 
-    public override ControladorBD Controlador => ControladorBD.Sqlite;
+    public override ControladorBD Controlador => ControladorBD.SqLite;
 
     public override void Configure(EntityTypeBuilder<TareaRecurso> entity)
     {

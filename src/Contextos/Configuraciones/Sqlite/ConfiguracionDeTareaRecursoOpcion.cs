@@ -16,7 +16,7 @@ public class ConfiguracionDeTareaRecursoOpcion : ConfiguradorDeContextoBd<Contex
 {
     public const string TABLA = "PLN_TAREAS_RECURSOS_OPCIONES";
 
-    public override ControladorBD Controlador => ControladorBD.Sqlite;
+    public override ControladorBD Controlador => ControladorBD.SqLite;
 
     public override void Configure(EntityTypeBuilder<TareaRecursoOpcion> entity)
     {
@@ -32,11 +32,11 @@ public class ConfiguracionDeTareaRecursoOpcion : ConfiguradorDeContextoBd<Contex
         }).HasName($"{TABLA}_PK");
 
         entity.Property(e => e.NOpcion)
-            .HasColumnName(nameof(e.NOpcion).ToUpper())
+            .HasColumnName(nameof(TareaRecursoOpcion.NOpcion).ToUpper())
             .IsRequired();
         
         entity.Property(e => e.Porcentaje)
-            .HasColumnName(nameof(e.Porcentaje).ToUpper())
+            .HasColumnName(nameof(TareaRecursoOpcion.Porcentaje).ToUpper())
             .IsRequired();
 
         // The foreign key reuses the first two key columns, so deleting a task resource also

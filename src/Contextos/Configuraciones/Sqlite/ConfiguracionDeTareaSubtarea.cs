@@ -15,7 +15,7 @@ public class ConfiguracionDeTareaSubtarea : ConfiguradorDeContextoBd<ContextoPla
 {
     public const string TABLA = "PLN_TAREAS_SUBTAREAS";
 
-    public override ControladorBD Controlador => ControladorBD.Sqlite;
+    public override ControladorBD Controlador => ControladorBD.SqLite;
 
     public override void Configure(EntityTypeBuilder<TareaSubtarea> entity)
     {
@@ -29,7 +29,7 @@ public class ConfiguracionDeTareaSubtarea : ConfiguradorDeContextoBd<ContextoPla
         }).HasName($"{TABLA}_PK");
 
         entity.Property(e => e.Tiempo)
-            .HasColumnName(nameof(e.Tiempo).ToUpper())
+            .HasColumnName(nameof(TareaSubtarea.Tiempo).ToUpper())
             .IsRequired();
 
         // Removing a task removes its subtask links.

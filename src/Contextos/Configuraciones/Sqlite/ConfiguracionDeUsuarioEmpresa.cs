@@ -15,7 +15,7 @@ public class ConfiguracionDeUsuarioEmpresa : ConfiguradorDeContextoBd<ContextoPl
 {
     public const string TABLA = "PLN_USUARIOS_EMPRESAS";
 
-    public override ControladorBD Controlador => ControladorBD.Sqlite;
+    public override ControladorBD Controlador => ControladorBD.SqLite;
 
     public override void Configure(EntityTypeBuilder<UsuarioEmpresa> entity)
     {

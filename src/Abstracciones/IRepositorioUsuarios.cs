@@ -1,0 +1,6 @@
+namespace Dalrazo.Planner.Api.Abstracciones
+{
+    public interface IRepositorioUsuarios
+    {
+    }
+}

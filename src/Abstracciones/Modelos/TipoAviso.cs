@@ -1,0 +1,6 @@
+namespace Dalrazo.Planner.Api.Abstracciones.Modelos
+{
+    public enum TipoAviso
+    {
+    }
+}

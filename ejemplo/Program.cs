@@ -9,7 +9,7 @@ namespace Dalrazo.Planner.Api.Repositorios.Ejemplo
 {
     /// <summary>
     /// Does the host's part: registers the module on the SQLite file named on the command line,
-    /// then shows what it registered.
+    /// migrates that file, then shows what it registered.
     /// </summary>
     public static class Program
     {
@@ -24,6 +24,11 @@ namespace Dalrazo.Planner.Api.Repositorios.Ejemplo
             using ServiceProvider proveedor = servicios.BuildServiceProvider();
             using IServiceScope ambito = proveedor.CreateScope();
             ContextoPlanner contexto = ambito.ServiceProvider.GetRequiredService<ContextoPlanner>();
+            List<string> pendientes = contexto.Database.GetPendingMigrations().ToList();
+            contexto.Database.Migrate();
+            Console.WriteLine($"Migraciones aplicadas: {pendientes.Count}");
+            foreach (string migracion in pendientes)
+                Console.WriteLine($"Aplicada: {migracion}");
             foreach (var tabla in contexto.Model.GetEntityTypes().Select(e => e.GetTableName()).Order())
                 Console.WriteLine($"Tabla: {tabla}");
             foreach (Type contrato in typeof(Modulo).Assembly.GetTypes().Where(t => t.IsInterface && t.Namespace == "Dalrazo.Planner.Api.Abstracciones"))

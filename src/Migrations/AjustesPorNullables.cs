@@ -21,6 +21,54 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
+            migrationBuilder.DropForeignKey(
+                name: "PLN_ACTIVIDADES_RECURSOS_OPCION_FK",
+                table: "PLN_ACTIVIDADES_RECURSOS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_ACTIVIDADES_SUBTAREAS_SUBTAREA_FK",
+                table: "PLN_ACTIVIDADES_SUBTAREAS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_EMPRESAS_CONFIGURACION_FK",
+                table: "PLN_EMPRESAS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_FILTROS_VALORES_FILTRO_FK",
+                table: "PLN_FILTROS_VALORES");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_FILTROS_VALORES_OPCIONES_CAMPOS_CAMPO_FK",
+                table: "PLN_FILTROS_VALORES_OPCIONES_CAMPOS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_GRUPOS_CATEGORIA_FK",
+                table: "PLN_GRUPOS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_RECURSOS_CATEGORIA_FK",
+                table: "PLN_RECURSOS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_SUBTAREAS_OMISIONES_CATEGORIA_FK",
+                table: "PLN_SUBTAREAS_OMISIONES");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_TAREAS_CATEGORIA_FK",
+                table: "PLN_TAREAS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_TAREAS_CONSUMOS_ARTICULO_FK",
+                table: "PLN_TAREAS_CONSUMOS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_TAREAS_PRODUCTOS_ARTICULO_FK",
+                table: "PLN_TAREAS_PRODUCTOS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_TAREAS_SUBTAREAS_SUBTAREA_FK",
+                table: "PLN_TAREAS_SUBTAREAS");
+
             // This rename changes only the case of the name, so the column matches the "TIPO" name
             // that TareaRecurso.Tipo is mapped to further down. SQLite ignores case when it
             // matches identifiers, so queries with either spelling already reach this column. The
@@ -29,6 +77,27 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations
                 name: "Tipo",
                 table: "PLN_TAREAS_RECURSOS",
                 newName: "TIPO");
+
+            migrationBuilder.RenameColumn(
+                name: "NOPCION",
+                table: "PLN_FILTROS_VALORES_OPCIONES",
+                newName: "NVALOR");
+
+            migrationBuilder.RenameColumn(
+                name: "Etiqueta",
+                table: "PLN_FILTROS",
+                newName: "ETIQUETA");
+
+            migrationBuilder.RenameColumn(
+                name: "LIBRE",
+                table: "PLN_FILTROS",
+                newName: "TIPOVALORES");
+
+            migrationBuilder.AddColumn<string>(
+                name: "EmpresaPredeterminadaCod",
+                table: "PLN_USUARIOS",
+                type: "TEXT",
+                nullable: true);
 
             // Lets a resource have no description. SQLite can't change a column's nullability in
             // place, so the EF Core SQLite provider rebuilds PLN_RECURSOS by copying its rows into
@@ -73,16 +142,6 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations
                 oldClrType: typeof(string),
                 oldType: "TEXT");
 
-            // The section label and the label in the next step are both relaxed on PLN_FILTROS.
-            // Down reverts both, so any change to one pair needs the same change to the other.
-            migrationBuilder.AlterColumn<string>(
-                name: "ETIQUETASECCION",
-                table: "PLN_FILTROS",
-                type: "TEXT",
-                nullable: true,
-                oldClrType: typeof(string),
-                oldType: "TEXT");
-
             migrationBuilder.AlterColumn<string>(
                 name: "ETIQUETA",
                 table: "PLN_FILTROS",
@@ -90,6 +149,12 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations
                 nullable: true,
                 oldClrType: typeof(string),
                 oldType: "TEXT");
+
+            migrationBuilder.AddColumn<string>(
+                name: "ETIQUETASECCION",
+                table: "PLN_FILTROS",
+                type: "TEXT",
+                nullable: true);
 
             // Company-specific option field values may now be NULL. This completes the set of
             // VALOR columns that the model now leaves optional.
@@ -100,18 +165,211 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations
                 nullable: true,
                 oldClrType: typeof(string),
                 oldType: "TEXT");
+
+            migrationBuilder.CreateTable(
+                name: "PLN_AJUSTES_USUARIOS",
+                columns: table => new
+                {
+                    USUARIOCOD = table.Column<string>(type: "TEXT", nullable: false),
+                    COD = table.Column<string>(type: "TEXT", nullable: false),
+                    DATOS = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PLN_AJUSTES_USUARIOS_PK", x => new { x.USUARIOCOD, x.COD });
+                });
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PLN_USUARIOS_EmpresaPredeterminadaCod",
+                table: "PLN_USUARIOS",
+                column: "EmpresaPredeterminadaCod");
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_ACTIVIDADES_RECURSOS_OPCION_FK",
+                table: "PLN_ACTIVIDADES_RECURSOS",
+                columns: new[] { "TareaCod", "NRecurso", "NOpcion" },
+                principalTable: "PLN_TAREAS_RECURSOS_OPCIONES",
+                principalColumns: new[] { "TareaCod", "NRecurso", "NOPCION" });
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_ACTIVIDADES_SUBTAREAS_SUBTAREA_FK",
+                table: "PLN_ACTIVIDADES_SUBTAREAS",
+                columns: new[] { "TareaCod", "SubtareaCod" },
+                principalTable: "PLN_TAREAS_SUBTAREAS",
+                principalColumns: new[] { "TareaCod", "SubtareaCod" },
+                onDelete: ReferentialAction.Cascade);
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_EMPRESAS_CONFIGURACION_FK",
+                table: "PLN_EMPRESAS",
+                column: "ConfiguracionCod",
+                principalTable: "PLN_CONFIGURACIONES",
+                principalColumn: "COD");
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_FILTROS_VALORES_FILTRO_FK",
+                table: "PLN_FILTROS_VALORES",
+                column: "FiltroCod",
+                principalTable: "PLN_FILTROS",
+                principalColumn: "COD");
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_FILTROS_VALORES_OPCIONES_CAMPOS_CAMPO_FK",
+                table: "PLN_FILTROS_VALORES_OPCIONES_CAMPOS",
+                columns: new[] { "FiltroCod", "NCampo" },
+                principalTable: "PLN_FILTROS_CAMPOS",
+                principalColumns: new[] { "FiltroCod", "NCAMPO" });
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_GRUPOS_CATEGORIA_FK",
+                table: "PLN_GRUPOS",
+                column: "CategoriaCod",
+                principalTable: "PLN_CATEGORIAS",
+                principalColumn: "COD");
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_RECURSOS_CATEGORIA_FK",
+                table: "PLN_RECURSOS",
+                column: "CategoriaCod",
+                principalTable: "PLN_CATEGORIAS",
+                principalColumn: "COD");
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_SUBTAREAS_OMISIONES_CATEGORIA_FK",
+                table: "PLN_SUBTAREAS_OMISIONES",
+                column: "CategoriaCod",
+                principalTable: "PLN_CATEGORIAS",
+                principalColumn: "COD");
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_TAREAS_CATEGORIA_FK",
+                table: "PLN_TAREAS",
+                column: "CategoriaCod",
+                principalTable: "PLN_CATEGORIAS",
+                principalColumn: "COD");
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_TAREAS_CONSUMOS_ARTICULO_FK",
+                table: "PLN_TAREAS_CONSUMOS",
+                column: "ArticuloCod",
+                principalTable: "PLN_ARTICULOS",
+                principalColumn: "COD");
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_TAREAS_PRODUCTOS_ARTICULO_FK",
+                table: "PLN_TAREAS_PRODUCTOS",
+                column: "ArticuloCod",
+                principalTable: "PLN_ARTICULOS",
+                principalColumn: "COD");
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_TAREAS_SUBTAREAS_SUBTAREA_FK",
+                table: "PLN_TAREAS_SUBTAREAS",
+                column: "SubtareaCod",
+                principalTable: "PLN_SUBTAREAS",
+                principalColumn: "COD");
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_USUARIOS_EMPRESAPREDETERMINADA_FK",
+                table: "PLN_USUARIOS",
+                column: "EmpresaPredeterminadaCod",
+                principalTable: "PLN_EMPRESAS",
+                principalColumn: "COD",
+                onDelete: ReferentialAction.Cascade);
         }
 
         /// <inheritdoc />
         protected override void Down(MigrationBuilder migrationBuilder)
         {
-            // Puts back the old spelling as the exact inverse of the first step of Up. A later
+            migrationBuilder.DropForeignKey(
+                name: "PLN_ACTIVIDADES_RECURSOS_OPCION_FK",
+                table: "PLN_ACTIVIDADES_RECURSOS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_ACTIVIDADES_SUBTAREAS_SUBTAREA_FK",
+                table: "PLN_ACTIVIDADES_SUBTAREAS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_EMPRESAS_CONFIGURACION_FK",
+                table: "PLN_EMPRESAS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_FILTROS_VALORES_FILTRO_FK",
+                table: "PLN_FILTROS_VALORES");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_FILTROS_VALORES_OPCIONES_CAMPOS_CAMPO_FK",
+                table: "PLN_FILTROS_VALORES_OPCIONES_CAMPOS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_GRUPOS_CATEGORIA_FK",
+                table: "PLN_GRUPOS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_RECURSOS_CATEGORIA_FK",
+                table: "PLN_RECURSOS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_SUBTAREAS_OMISIONES_CATEGORIA_FK",
+                table: "PLN_SUBTAREAS_OMISIONES");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_TAREAS_CATEGORIA_FK",
+                table: "PLN_TAREAS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_TAREAS_CONSUMOS_ARTICULO_FK",
+                table: "PLN_TAREAS_CONSUMOS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_TAREAS_PRODUCTOS_ARTICULO_FK",
+                table: "PLN_TAREAS_PRODUCTOS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_TAREAS_SUBTAREAS_SUBTAREA_FK",
+                table: "PLN_TAREAS_SUBTAREAS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_USUARIOS_EMPRESAPREDETERMINADA_FK",
+                table: "PLN_USUARIOS");
+
+            migrationBuilder.DropTable(
+                name: "PLN_AJUSTES_USUARIOS");
+
+            migrationBuilder.DropIndex(
+                name: "IX_PLN_USUARIOS_EmpresaPredeterminadaCod",
+                table: "PLN_USUARIOS");
+
+            migrationBuilder.DropColumn(
+                name: "EmpresaPredeterminadaCod",
+                table: "PLN_USUARIOS");
+
+            migrationBuilder.DropColumn(
+                name: "ETIQUETASECCION",
+                table: "PLN_FILTROS");
+
+            // Puts back the old spelling as the exact inverse of the TIPO rename in Up. A later
             // migration that expects "TIPO" must not run on a database that has been rolled back
             // past this point.
             migrationBuilder.RenameColumn(
                 name: "TIPO",
                 table: "PLN_TAREAS_RECURSOS",
                 newName: "Tipo");
+
+            migrationBuilder.RenameColumn(
+                name: "NVALOR",
+                table: "PLN_FILTROS_VALORES_OPCIONES",
+                newName: "NOPCION");
+
+            migrationBuilder.RenameColumn(
+                name: "ETIQUETA",
+                table: "PLN_FILTROS",
+                newName: "Etiqueta");
+
+            migrationBuilder.RenameColumn(
+                name: "TIPOVALORES",
+                table: "PLN_FILTROS",
+                newName: "LIBRE");
 
             // Putting NOT NULL back needs a value for every row that has held NULL since Up ran,
             // and defaultValue "" supplies the empty string. After a rollback, a description that
@@ -165,21 +423,8 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations
                 oldType: "TEXT",
                 oldNullable: true);
 
-            // Section labels that are NULL become "" on rollback. This step and the next one both
-            // rebuild PLN_FILTROS, so keep them paired with the two PLN_FILTROS steps in Up.
             migrationBuilder.AlterColumn<string>(
-                name: "ETIQUETASECCION",
-                table: "PLN_FILTROS",
-                type: "TEXT",
-                nullable: false,
-                defaultValue: "",
-                oldClrType: typeof(string),
-                oldType: "TEXT",
-                oldNullable: true);
-
-            // Filter labels that are NULL become "" on rollback.
-            migrationBuilder.AlterColumn<string>(
-                name: "ETIQUETA",
+                name: "Etiqueta",
                 table: "PLN_FILTROS",
                 type: "TEXT",
                 nullable: false,
@@ -199,6 +444,102 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations
                 oldClrType: typeof(string),
                 oldType: "TEXT",
                 oldNullable: true);
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_ACTIVIDADES_RECURSOS_OPCION_FK",
+                table: "PLN_ACTIVIDADES_RECURSOS",
+                columns: new[] { "TareaCod", "NRecurso", "NOpcion" },
+                principalTable: "PLN_TAREAS_RECURSOS_OPCIONES",
+                principalColumns: new[] { "TareaCod", "NRecurso", "NOPCION" },
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_ACTIVIDADES_SUBTAREAS_SUBTAREA_FK",
+                table: "PLN_ACTIVIDADES_SUBTAREAS",
+                columns: new[] { "TareaCod", "SubtareaCod" },
+                principalTable: "PLN_TAREAS_SUBTAREAS",
+                principalColumns: new[] { "TareaCod", "SubtareaCod" },
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_EMPRESAS_CONFIGURACION_FK",
+                table: "PLN_EMPRESAS",
+                column: "ConfiguracionCod",
+                principalTable: "PLN_CONFIGURACIONES",
+                principalColumn: "COD",
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_FILTROS_VALORES_FILTRO_FK",
+                table: "PLN_FILTROS_VALORES",
+                column: "FiltroCod",
+                principalTable: "PLN_FILTROS",
+                principalColumn: "COD",
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_FILTROS_VALORES_OPCIONES_CAMPOS_CAMPO_FK",
+                table: "PLN_FILTROS_VALORES_OPCIONES_CAMPOS",
+                columns: new[] { "FiltroCod", "NCampo" },
+                principalTable: "PLN_FILTROS_CAMPOS",
+                principalColumns: new[] { "FiltroCod", "NCAMPO" },
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_GRUPOS_CATEGORIA_FK",
+                table: "PLN_GRUPOS",
+                column: "CategoriaCod",
+                principalTable: "PLN_CATEGORIAS",
+                principalColumn: "COD",
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_RECURSOS_CATEGORIA_FK",
+                table: "PLN_RECURSOS",
+                column: "CategoriaCod",
+                principalTable: "PLN_CATEGORIAS",
+                principalColumn: "COD",
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_SUBTAREAS_OMISIONES_CATEGORIA_FK",
+                table: "PLN_SUBTAREAS_OMISIONES",
+                column: "CategoriaCod",
+                principalTable: "PLN_CATEGORIAS",
+                principalColumn: "COD",
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_TAREAS_CATEGORIA_FK",
+                table: "PLN_TAREAS",
+                column: "CategoriaCod",
+                principalTable: "PLN_CATEGORIAS",
+                principalColumn: "COD",
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_TAREAS_CONSUMOS_ARTICULO_FK",
+                table: "PLN_TAREAS_CONSUMOS",
+                column: "ArticuloCod",
+                principalTable: "PLN_ARTICULOS",
+                principalColumn: "COD",
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_TAREAS_PRODUCTOS_ARTICULO_FK",
+                table: "PLN_TAREAS_PRODUCTOS",
+                column: "ArticuloCod",
+                principalTable: "PLN_ARTICULOS",
+                principalColumn: "COD",
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_TAREAS_SUBTAREAS_SUBTAREA_FK",
+                table: "PLN_TAREAS_SUBTAREAS",
+                column: "SubtareaCod",
+                principalTable: "PLN_SUBTAREAS",
+                principalColumn: "COD",
+                onDelete: ReferentialAction.Restrict);
         }
 
         /// <inheritdoc />
@@ -1457,7 +1798,7 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations
                         .HasColumnType("INTEGER")
                         .HasColumnName("NRECURSO");
 
-                    // Mapped to "TIPO", the name that the first step of Up gives this column.
+                    // Mapped to "TIPO", the name that the TIPO rename in Up gives this column.
                     b.Property<string>("Tipo")
                         .IsRequired()
                         .HasColumnType("TEXT")

@@ -16,6 +16,22 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
+            migrationBuilder.DropForeignKey(
+                name: "PLN_ACTIVIDADES_CARGAS_ACTIVIDAD_FK",
+                table: "PLN_ACTIVIDADES_CARGAS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_ACTIVIDADES_SUBTAREAS_SUBTAREA_FK",
+                table: "PLN_ACTIVIDADES_SUBTAREAS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_ACTIVIDADES_SUBTAREAS_TAREA_FK",
+                table: "PLN_ACTIVIDADES_SUBTAREAS");
+
+            migrationBuilder.DropIndex(
+                name: "IX_PLN_ACTIVIDADES_SUBTAREAS_SubtareaCod",
+                table: "PLN_ACTIVIDADES_SUBTAREAS");
+
             migrationBuilder.DropColumn(
                 name: "VALIDACION",
                 table: "PLN_FILTROS");
@@ -34,38 +50,52 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations
                 name: "PLN_EMPRESAS_FILTROS_OPCIONES",
                 columns: table => new
                 {
+                    EmpresaCod = table.Column<string>(type: "TEXT", nullable: false),
                     FiltroCod = table.Column<string>(type: "TEXT", nullable: false),
-                    NCampo = table.Column<int>(type: "INTEGER", nullable: false),
-                    Valor = table.Column<string>(type: "TEXT", nullable: false)
+                    NOPCION = table.Column<int>(type: "INTEGER", nullable: false)
                 },
                 constraints: table =>
                 {
-                    // The key includes Valor, so a single filter field can hold many option values
-                    // but never the same value twice.
-                    table.PrimaryKey("PK_PLN_EMPRESAS_FILTROS_OPCIONES", x => new { x.FiltroCod, x.NCampo, x.Valor });
+                    table.PrimaryKey("PLN_EMPRESAS_FILTROS_OPCIONES_PK", x => new { x.EmpresaCod, x.FiltroCod, x.NOPCION });
+                    table.ForeignKey(
+                        name: "PLN_EMPRESAS_FILTROS_OPCIONES_EMPRESA_FK",
+                        column: x => x.EmpresaCod,
+                        principalTable: "PLN_EMPRESAS",
+                        principalColumn: "COD",
+                        onDelete: ReferentialAction.Cascade);
+                    table.ForeignKey(
+                        name: "PLN_EMPRESAS_FILTROS_OPCIONES_FILTRO_FK",
+                        column: x => x.FiltroCod,
+                        principalTable: "PLN_FILTROS",
+                        principalColumn: "COD",
+                        onDelete: ReferentialAction.Cascade);
                 });
 
             migrationBuilder.CreateTable(
                 name: "PLN_EMPRESAS_FILTROS_OPCIONES_CAMPOS",
                 columns: table => new
                 {
-                    NCampo = table.Column<int>(type: "INTEGER", nullable: false),
+                    EmpresaCod = table.Column<string>(type: "TEXT", nullable: false),
                     FiltroCod = table.Column<string>(type: "TEXT", nullable: false),
-                    Campo = table.Column<string>(type: "TEXT", nullable: false),
-                    Orden = table.Column<int>(type: "INTEGER", nullable: false),
-                    Tipo = table.Column<string>(type: "TEXT", maxLength: 40, nullable: false),
-                    Titulo = table.Column<string>(type: "TEXT", nullable: false)
+                    NOPCION = table.Column<int>(type: "INTEGER", nullable: false),
+                    NCampo = table.Column<int>(type: "INTEGER", nullable: false),
+                    NOMBRE = table.Column<string>(type: "TEXT", maxLength: 40, nullable: false),
+                    VALOR = table.Column<string>(type: "TEXT", nullable: false)
                 },
                 constraints: table =>
                 {
-                    table.PrimaryKey("PK_PLN_EMPRESAS_FILTROS_OPCIONES_CAMPOS", x => new { x.FiltroCod, x.NCampo });
-                    // The foreign key targets (FiltroCod, NCampo), a leading prefix of the options
-                    // table's key. Deleting options cascades to the field rows that match.
+                    table.PrimaryKey("PLN_EMPRESAS_FILTROS_OPCIONES_CAMPOS_PK", x => new { x.EmpresaCod, x.FiltroCod, x.NOPCION, x.NCampo });
                     table.ForeignKey(
-                        name: "FK_PLN_EMPRESAS_FILTROS_OPCIONES_CAMPOS_PLN_EMPRESAS_FILTROS_OPCIONES_FiltroCod_NCampo",
+                        name: "PLN_EMPRESAS_FILTROS_OPCIONES_CAMPOS_CAMPO_FK",
                         columns: x => new { x.FiltroCod, x.NCampo },
+                        principalTable: "PLN_FILTROS_CAMPOS",
+                        principalColumns: new[] { "FiltroCod", "NCAMPO" },
+                        onDelete: ReferentialAction.Cascade);
+                    table.ForeignKey(
+                        name: "PLN_EMPRESAS_FILTROS_OPCIONES_CAMPOS_FILTROOPCION_FK",
+                        columns: x => new { x.EmpresaCod, x.FiltroCod, x.NOPCION },
                         principalTable: "PLN_EMPRESAS_FILTROS_OPCIONES",
-                        principalColumns: new[] { "FiltroCod", "NCampo" },
+                        principalColumns: new[] { "EmpresaCod", "FiltroCod", "NOPCION" },
                         onDelete: ReferentialAction.Cascade);
                 });
 
@@ -79,11 +109,35 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations
                 name: "IX_PLN_EMPRESAS_FILTROS_OPCIONES_CAMPOS_FiltroCod_NCampo",
                 table: "PLN_EMPRESAS_FILTROS_OPCIONES_CAMPOS",
                 columns: new[] { "FiltroCod", "NCampo" });
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_ACTIVIDADES_CARGAS_ACTIVIDAD_FK",
+                table: "PLN_ACTIVIDADES_CARGAS",
+                column: "ActividadCod",
+                principalTable: "PLN_ACTIVIDADES",
+                principalColumn: "COD",
+                onDelete: ReferentialAction.Cascade);
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_ACTIVIDADES_SUBTAREAS_SUBTAREA_FK",
+                table: "PLN_ACTIVIDADES_SUBTAREAS",
+                columns: new[] { "TareaCod", "SubtareaCod" },
+                principalTable: "PLN_TAREAS_SUBTAREAS",
+                principalColumns: new[] { "TareaCod", "SubtareaCod" },
+                onDelete: ReferentialAction.Restrict);
         }
 
         /// <inheritdoc />
         protected override void Down(MigrationBuilder migrationBuilder)
         {
+            migrationBuilder.DropForeignKey(
+                name: "PLN_ACTIVIDADES_CARGAS_ACTIVIDAD_FK",
+                table: "PLN_ACTIVIDADES_CARGAS");
+
+            migrationBuilder.DropForeignKey(
+                name: "PLN_ACTIVIDADES_SUBTAREAS_SUBTAREA_FK",
+                table: "PLN_ACTIVIDADES_SUBTAREAS");
+
             // Rollback runs Up in reverse order: the new tables go first, then the column changes.
             migrationBuilder.DropTable(
                 name: "PLN_EMPRESAS_FILTROS_OPCIONES_CAMPOS");
@@ -107,6 +161,35 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations
                 maxLength: 20,
                 nullable: false,
                 defaultValue: "");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PLN_ACTIVIDADES_SUBTAREAS_SubtareaCod",
+                table: "PLN_ACTIVIDADES_SUBTAREAS",
+                column: "SubtareaCod");
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_ACTIVIDADES_CARGAS_ACTIVIDAD_FK",
+                table: "PLN_ACTIVIDADES_CARGAS",
+                column: "ActividadCod",
+                principalTable: "PLN_ACTIVIDADES",
+                principalColumn: "COD",
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_ACTIVIDADES_SUBTAREAS_SUBTAREA_FK",
+                table: "PLN_ACTIVIDADES_SUBTAREAS",
+                column: "SubtareaCod",
+                principalTable: "PLN_SUBTAREAS",
+                principalColumn: "COD",
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "PLN_ACTIVIDADES_SUBTAREAS_TAREA_FK",
+                table: "PLN_ACTIVIDADES_SUBTAREAS",
+                columns: new[] { "TareaCod", "SubtareaCod" },
+                principalTable: "PLN_TAREAS_SUBTAREAS",
+                principalColumns: new[] { "TareaCod", "SubtareaCod" },
+                onDelete: ReferentialAction.Restrict);
         }
     }
 }

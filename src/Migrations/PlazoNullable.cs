@@ -1,4 +1,5 @@
 using System;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
@@ -20,6 +21,14 @@ public class PlazoNullable : Migration
 	/// <inheritdoc />
 	protected override void Up(MigrationBuilder migrationBuilder)
 	{
+		migrationBuilder.DropForeignKey(
+			name: "PLN_FILTROS_VALORES_OPCIONES_VALOR_FK",
+			table: "PLN_FILTROS_VALORES_OPCIONES");
+
+		migrationBuilder.DropForeignKey(
+			name: "PLN_FILTROS_VALORES_OPCIONES_CAMPOS_OPCION_FK",
+			table: "PLN_FILTROS_VALORES_OPCIONES_CAMPOS");
+
 		// Making PLAZO nullable loses no data, because every existing deadline is kept as it is.
 		// After this step Tarea.Plazo is a DateTime?, so code that reads it has to handle a task
 		// with no deadline.
@@ -30,11 +39,35 @@ public class PlazoNullable : Migration
 			nullable: true,
 			oldClrType: typeof(DateTime),
 			oldType: "TEXT");
+
+		migrationBuilder.AddForeignKey(
+			name: "PLN_FILTROS_VALORES_OPCIONES_VALOR_FK",
+			table: "PLN_FILTROS_VALORES_OPCIONES",
+			columns: new[] { "PlanificacionCod", "FiltroCod" },
+			principalTable: "PLN_FILTROS_VALORES",
+			principalColumns: new[] { "PlanificacionCod", "FiltroCod" },
+			onDelete: ReferentialAction.Cascade);
+
+		migrationBuilder.AddForeignKey(
+			name: "PLN_FILTROS_VALORES_OPCIONES_CAMPOS_OPCION_FK",
+			table: "PLN_FILTROS_VALORES_OPCIONES_CAMPOS",
+			columns: new[] { "PlanificacionCod", "FiltroCod", "NOpcion" },
+			principalTable: "PLN_FILTROS_VALORES_OPCIONES",
+			principalColumns: new[] { "PlanificacionCod", "FiltroCod", "NOPCION" },
+			onDelete: ReferentialAction.Cascade);
 	}
 
 	/// <inheritdoc />
 	protected override void Down(MigrationBuilder migrationBuilder)
 	{
+		migrationBuilder.DropForeignKey(
+			name: "PLN_FILTROS_VALORES_OPCIONES_VALOR_FK",
+			table: "PLN_FILTROS_VALORES_OPCIONES");
+
+		migrationBuilder.DropForeignKey(
+			name: "PLN_FILTROS_VALORES_OPCIONES_CAMPOS_OPCION_FK",
+			table: "PLN_FILTROS_VALORES_OPCIONES_CAMPOS");
+
 		// Reverting to required rewrites every null PLAZO as DateTime.MinValue (year 1, midnight,
 		// Unspecified kind). The rollback succeeds even when deadlines are missing, but those
 		// tasks come back with a year-1 deadline that cannot be told apart from a real one.
@@ -47,6 +80,22 @@ public class PlazoNullable : Migration
 			oldClrType: typeof(DateTime),
 			oldType: "TEXT",
 			oldNullable: true);
+
+		migrationBuilder.AddForeignKey(
+			name: "PLN_FILTROS_VALORES_OPCIONES_VALOR_FK",
+			table: "PLN_FILTROS_VALORES_OPCIONES",
+			columns: new[] { "PlanificacionCod", "FiltroCod" },
+			principalTable: "PLN_FILTROS_VALORES",
+			principalColumns: new[] { "PlanificacionCod", "FiltroCod" },
+			onDelete: ReferentialAction.Restrict);
+
+		migrationBuilder.AddForeignKey(
+			name: "PLN_FILTROS_VALORES_OPCIONES_CAMPOS_OPCION_FK",
+			table: "PLN_FILTROS_VALORES_OPCIONES_CAMPOS",
+			columns: new[] { "PlanificacionCod", "FiltroCod", "NOpcion" },
+			principalTable: "PLN_FILTROS_VALORES_OPCIONES",
+			principalColumns: new[] { "PlanificacionCod", "FiltroCod", "NOPCION" },
+			onDelete: ReferentialAction.Restrict);
 	}
 
 	/// <inheritdoc />

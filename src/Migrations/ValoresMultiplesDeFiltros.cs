@@ -59,26 +59,46 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations
                 name: "PLN_FILTROS_VALORES_OPCIONES",
                 columns: table => new
                 {
-                    FiltroCod = table.Column<int>(type: "INTEGER", nullable: false),
-                    Nombre = table.Column<string>(type: "TEXT", nullable: false),
-                    Texto = table.Column<string>(type: "TEXT", nullable: false)
+                    PlanificacionCod = table.Column<string>(type: "TEXT", nullable: false),
+                    FiltroCod = table.Column<string>(type: "TEXT", nullable: false),
+                    NOPCION = table.Column<int>(type: "INTEGER", nullable: false)
                 },
                 constraints: table =>
                 {
+                    table.PrimaryKey("PLN_FILTROS_VALORES_OPCIONES_PK", x => new { x.PlanificacionCod, x.FiltroCod, x.NOPCION });
+                    table.ForeignKey(
+                        name: "PLN_FILTROS_VALORES_OPCIONES_VALOR_FK",
+                        columns: x => new { x.PlanificacionCod, x.FiltroCod },
+                        principalTable: "PLN_FILTROS_VALORES",
+                        principalColumns: new[] { "PlanificacionCod", "FiltroCod" },
+                        onDelete: ReferentialAction.Restrict);
                 });
 
             migrationBuilder.CreateTable(
                 name: "PLN_FILTROS_VALORES_OPCIONES_CAMPOS",
                 columns: table => new
                 {
-                    Texto = table.Column<string>(type: "TEXT", nullable: false),
-                    Nombre = table.Column<string>(type: "TEXT", nullable: false),
+                    PlanificacionCod = table.Column<string>(type: "TEXT", nullable: false),
+                    FiltroCod = table.Column<string>(type: "TEXT", nullable: false),
+                    NOpcion = table.Column<int>(type: "INTEGER", nullable: false),
                     NCampo = table.Column<int>(type: "INTEGER", nullable: false),
-                    FiltroCod = table.Column<int>(type: "INTEGER", nullable: false),
-                    CasteoAdicional = table.Column<string>(type: "TEXT", nullable: false)
+                    VALOR = table.Column<string>(type: "TEXT", nullable: false)
                 },
                 constraints: table =>
                 {
+                    table.PrimaryKey("PLN_FILTROS_VALORES_OPCIONES_CAMPOS_PK", x => new { x.PlanificacionCod, x.FiltroCod, x.NOpcion, x.NCampo });
+                    table.ForeignKey(
+                        name: "PLN_FILTROS_VALORES_OPCIONES_CAMPOS_CAMPO_FK",
+                        columns: x => new { x.FiltroCod, x.NCampo },
+                        principalTable: "PLN_FILTROS_CAMPOS",
+                        principalColumns: new[] { "FiltroCod", "NCAMPO" },
+                        onDelete: ReferentialAction.Restrict);
+                    table.ForeignKey(
+                        name: "PLN_FILTROS_VALORES_OPCIONES_CAMPOS_OPCION_FK",
+                        columns: x => new { x.PlanificacionCod, x.FiltroCod, x.NOpcion },
+                        principalTable: "PLN_FILTROS_VALORES_OPCIONES",
+                        principalColumns: new[] { "PlanificacionCod", "FiltroCod", "NOPCION" },
+                        onDelete: ReferentialAction.Restrict);
                 });
 
             // Option rows for a field are looked up by filter and field number together, which is
@@ -142,13 +162,26 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations
                 name: "PLN_FILTROS_VALORES_CAMPOS",
                 columns: table => new
                 {
-                    Texto = table.Column<string>(type: "TEXT", nullable: false),
-                    Nombre = table.Column<string>(type: "TEXT", nullable: false),
+                    PlanificacionCod = table.Column<string>(type: "TEXT", nullable: false),
+                    FiltroCod = table.Column<string>(type: "TEXT", nullable: false),
                     NCampo = table.Column<int>(type: "INTEGER", nullable: false),
-                    CasteoAdicional = table.Column<string>(type: "TEXT", nullable: false)
+                    VALOR = table.Column<string>(type: "TEXT", nullable: false)
                 },
                 constraints: table =>
                 {
+                    table.PrimaryKey("PLN_FILTROS_VALORES_CAMPOS_PK", x => new { x.PlanificacionCod, x.FiltroCod, x.NCampo });
+                    table.ForeignKey(
+                        name: "FK_PLN_FILTROS_VALORES_CAMPOS_PLN_FILTROS_VALORES_PlanificacionCod_FiltroCod",
+                        columns: x => new { x.PlanificacionCod, x.FiltroCod },
+                        principalTable: "PLN_FILTROS_VALORES",
+                        principalColumns: new[] { "PlanificacionCod", "FiltroCod" },
+                        onDelete: ReferentialAction.Cascade);
+                    table.ForeignKey(
+                        name: "PLN_FILTROS_VALORES_CAMPOS_CAMPO_FK",
+                        columns: x => new { x.FiltroCod, x.NCampo },
+                        principalTable: "PLN_FILTROS_CAMPOS",
+                        principalColumns: new[] { "FiltroCod", "NCAMPO" },
+                        onDelete: ReferentialAction.Restrict);
                 });
 
             // This index covers FiltroCod and NCampo, and must stay in step with the columns

@@ -6,7 +6,7 @@ using Dalrazo.Planner.Api.Repositorios.Contextos;
 
 #nullable disable
 
-namespace Dalrazo.Planner.Api.Repositorios.Migrations
+namespace Dalrazo.Planner.Api.Repositorios.Migrations.SqlServer
 {
     /// <inheritdoc />
     public partial class Inicial : Migration

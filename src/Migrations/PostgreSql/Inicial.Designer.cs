@@ -7,10 +7,8 @@ using Dalrazo.Planner.Api.Repositorios.Contextos;
 
 #nullable disable
 
-namespace Dalrazo.Planner.Api.Repositorios.Migrations
+namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
 {
-    [DbContext(typeof(ContextoPlanner))]
-    [Migration("20230504121622_Inicial")]
     partial class Inicial
     {
         /// <inheritdoc />

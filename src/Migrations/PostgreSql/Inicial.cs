@@ -5,7 +5,7 @@ using System;
 
 #pragma warning disable CA1814 // Prefer jagged arrays over multidimensional
 
-namespace Dalrazo.Planner.Api.Repositorios.Migrations
+namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
 {
     /// <inheritdoc />
     public partial class Inicial : Migration

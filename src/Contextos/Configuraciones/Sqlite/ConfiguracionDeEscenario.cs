@@ -1,11 +1,9 @@
 using Microsoft.EntityFrameworkCore;
-using Microsoft.EntityFrameworkCore.ChangeTracking;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
 using Dalrazo.Bd.Modelos;
 using Dalrazo.EF.Servicios;
 using Dalrazo.Inyecciones.Atributos;
-using Dalrazo.Planner.Api.Abstracciones.Modelos;
 using Dalrazo.Planner.Api.Repositorios.Contextos.Modelos;
 
 namespace Dalrazo.Planner.Api.Repositorios.Contextos.Configuraciones.Sqlite;
@@ -55,15 +53,7 @@ public class ConfiguracionDeEscenario :
      .HasColumnName($"{nameof(Escenario.Reglas)}".ToUpper())
      .HasMaxLength(100)
      .IsUnicode(false)
-     .HasConversion(
-      e => string.Join(",", e!),
-      e => e.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(Enum.Parse<ReglaCalculo>).ToArray(),
-      new ValueComparer<ReglaCalculo[]?>(
-       (e1, e2) => e1 == null && e2 == null || e1 != null && e2 != null && e1.SequenceEqual(e2),
-       c => c!.Aggregate(0, (a, v) => HashCode.Combine(a, v.GetHashCode())),
-       c => c!.ToArray()
-      )
-     )
+     .HasConversion(ConversionDeReglas.Conversor, ConversionDeReglas.Comparador)
      .IsRequired();
 
     // Deleting a Planificacion deletes its scenarios, and through them their activities.

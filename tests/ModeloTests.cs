@@ -135,6 +135,17 @@ namespace Dalrazo.Planner.Api.Repositorios.Tests
                 Assert.Empty(contexto.Set<Actividad>());
                 Assert.Empty(contexto.Set<TareaDependencia>());
                 Assert.Single(contexto.Set<Categoria>());
+                contexto.Add(new Usuario { Cod = "U1", Nombre = "Usuaria", IdAutenticacion = "u1", EmpresaPredeterminadaCod = "E1" });
+                contexto.Add(new UsuarioEmpresa { UsuarioCod = "U1", EmpresaCod = "E1" });
+                contexto.SaveChanges();
+            }
+            // SetNull: deleting a user's default company clears it and keeps the user.
+            Borra<Empresa>("E1");
+            using (IServiceScope ambito = anfitrion.Proveedor.CreateScope())
+            {
+                ContextoPlanner contexto = ambito.ServiceProvider.GetRequiredService<ContextoPlanner>();
+                Assert.Null(contexto.Set<Usuario>().Single().EmpresaPredeterminadaCod);
+                Assert.Empty(contexto.Set<UsuarioEmpresa>());
             }
         }
 

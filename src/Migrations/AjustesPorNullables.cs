@@ -275,7 +275,7 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations
                 column: "EmpresaPredeterminadaCod",
                 principalTable: "PLN_EMPRESAS",
                 principalColumn: "COD",
-                onDelete: ReferentialAction.Cascade);
+                onDelete: ReferentialAction.SetNull);
         }
 
         /// <inheritdoc />
@@ -2637,13 +2637,12 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations
 
             modelBuilder.Entity("Dalrazo.Planner.Api.Repositorios.Contextos.Modelos.Usuario", b =>
                 {
-                    // The relation is optional but cascades. Deleting a company deletes every user
-                    // whose default company it is, rather than just clearing
-                    // EmpresaPredeterminadaCod.
+                    // The relation is optional. Deleting a company clears EmpresaPredeterminadaCod
+                    // of every user whose default company it is.
                     b.HasOne("Dalrazo.Planner.Api.Repositorios.Contextos.Modelos.Empresa", "EmpresaPredeterminada")
                         .WithMany("UsusariosConPredeterminada")
                         .HasForeignKey("EmpresaPredeterminadaCod")
-                        .OnDelete(DeleteBehavior.Cascade)
+                        .OnDelete(DeleteBehavior.SetNull)
                         .HasConstraintName("PLN_USUARIOS_EMPRESAPREDETERMINADA_FK");
 
                     b.Navigation("EmpresaPredeterminada");

@@ -2112,13 +2112,13 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations
 
             modelBuilder.Entity("Dalrazo.Planner.Api.Repositorios.Contextos.Modelos.Usuario", b =>
                 {
-                    // The relationship is optional, since EmpresaPredeterminadaCod may be NULL,
-                    // yet its delete behaviour is Cascade. Deleting a company therefore deletes
-                    // every user whose default company it is, not only their UsuarioEmpresa links.
+                    // The relationship is optional, since EmpresaPredeterminadaCod may be NULL, and
+                    // its delete behaviour is SetNull. Deleting a company clears the default
+                    // company of its users, and only their UsuarioEmpresa links go.
                     b.HasOne("Dalrazo.Planner.Api.Repositorios.Contextos.Modelos.Empresa", "EmpresaPredeterminada")
                         .WithMany("UsusariosConPredeterminada")
                         .HasForeignKey("EmpresaPredeterminadaCod")
-                        .OnDelete(DeleteBehavior.Cascade)
+                        .OnDelete(DeleteBehavior.SetNull)
                         .HasConstraintName("PLN_USUARIOS_EMPRESAPREDETERMINADA_FK");
 
                     b.Navigation("EmpresaPredeterminada");

@@ -66,13 +66,13 @@ public class ConfiguracionDeUsuario : ConfiguradorDeContextoBd<ContextoPlanner,U
             .IsUnicode(false)
             .IsRequired(false);
 
-        // Optional link: a user may have no default company, yet deleting that company deletes the
-        // user as well.
+        // Optional link: a user may have no default company, and deleting that company only clears
+        // it.
         entity.HasOne(e => e.EmpresaPredeterminada)
             .WithMany(e => e.UsusariosConPredeterminada)
             .HasForeignKey(e => e.EmpresaPredeterminadaCod)
             .HasConstraintName($"{TABLA}_{nameof(Usuario.EmpresaPredeterminada).ToUpper()}_FK")
-            .OnDelete(DeleteBehavior.Cascade)
+            .OnDelete(DeleteBehavior.SetNull)
             .IsRequired(false);
     }
 }

@@ -179,16 +179,7 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
                 },
                 constraints: table =>
                 {
-                    // Id is both this table's key column and a foreign key into
-                    // modelo_medicoesstancebikefit. A row here can only use an Id that already
-                    // exists there. Restrict makes PostgreSQL refuse to delete a bike-fit row
-                    // while a row here still points at it.
-                    table.ForeignKey(
-                        name: "FK_modelo_medicoesstance_ModeloMedicoesStanceBikeFit_Id",
-                        column: x => x.Id,
-                        principalTable: "modelo_medicoesstancebikefit",
-                        principalColumn: "Id",
-                        onDelete: ReferentialAction.Restrict);
+                    table.PrimaryKey("PK_modelo_medicoesstance", x => x.Id);
                 });
 
             migrationBuilder.CreateTable(
@@ -228,6 +219,7 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
                 },
                 constraints: table =>
                 {
+                    table.PrimaryKey("PK_modelo_medicoesstancebikefit", x => x.Id);
                     // This is the mirror of the key on modelo_medicoesstance. The two tables
                     // reference each other through the same Id column, so a pair of rows must
                     // share one Id value. Restrict blocks deleting either side while the other
@@ -235,10 +227,25 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
                     table.ForeignKey(
                         name: "FK_modelo_medicoesstancebikefit_ModeloMedicoesStance_Id",
                         column: x => x.Id,
+                        principalSchema: "planner",
                         principalTable: "modelo_medicoesstance",
                         principalColumn: "Id",
                         onDelete: ReferentialAction.Restrict);
                 });
+
+            // Id is both this table's key column and a foreign key into
+            // modelo_medicoesstancebikefit. A row here can only use an Id that already
+            // exists there. Restrict makes PostgreSQL refuse to delete a bike-fit row
+            // while a row here still points at it.
+            migrationBuilder.AddForeignKey(
+                name: "FK_modelo_medicoesstance_ModeloMedicoesStanceBikeFit_Id",
+                schema: "planner",
+                table: "modelo_medicoesstance",
+                column: "Id",
+                principalSchema: "planner",
+                principalTable: "modelo_medicoesstancebikefit",
+                principalColumn: "Id",
+                onDelete: ReferentialAction.Restrict);
 
             // Activities use a caller-supplied text Id, and Timestamp is required. Every other
             // column is optional. Exercicio, SerieExercicio, PeriodicidadeAtendimento and
@@ -250,7 +257,7 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
                 {
                     Id = table.Column<string>(type: "text", nullable: false),
                     Timestamp = table.Column<DateTimeOffset>(type: "timestamp with time zone", nullable: false),
-                    IdAssessoriaTreino = table.Column<string>(type: "text", nullable: true),
+                    IdAssessoriaTreino = table.Column<long>(type: "bigint", nullable: true),
                     Nome = table.Column<string>(type: "text", nullable: true),
                     Grupo = table.Column<string>(type: "text", nullable: true),
                     BeginExecutionDate = table.Column<DateTimeOffset>(type: "timestamp with time zone", nullable: true),
@@ -292,21 +299,30 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_Atividade", x => x.Id);
-                    // IdAssessoriaTreino is text and may be null. A non-null value must match an
-                    // existing Periodicidade Id.
-                    table.ForeignKey(
-                        name: "FK_Atividade_AssessoriaTreino_IdAssessoriaTreino",
-                        column: x => x.IdAssessoriaTreino,
-                        principalTable: "Periodicidade",
-                        principalColumn: "Id");
                     // Key links an activity to a historico_treino row by its text Id. Key is
                     // nullable, so activities without history are allowed. Deleting a referenced
                     // history row is refused while activities point at it.
                     table.ForeignKey(
                         name: "FK_Atividade_historico_treino_Key",
                         column: x => x.Key,
+                        principalSchema: "planner",
                         principalTable: "historico_treino",
                         principalColumn: "Id");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "referenciaAtividade",
+                schema: "planner",
+                columns: table => new
+                {
+                    Id = table.Column<long>(type: "bigint", nullable: false)
+                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                    Descricao = table.Column<string>(type: "text", nullable: true),
+                    IdCoach = table.Column<string>(type: "text", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_referenciaAtividade", x => x.Id);
                 });
 
             migrationBuilder.CreateTable(
@@ -329,6 +345,7 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
                     table.ForeignKey(
                         name: "FK_Categoria_referenciaAtividade_ReferenciaAtividadeId",
                         column: x => x.ReferenciaAtividadeId,
+                        principalSchema: "planner",
                         principalTable: "referenciaAtividade",
                         principalColumn: "Id");
                 });
@@ -418,6 +435,17 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
                         principalColumn: "Id");
                 });
 
+            // IdAssessoriaTreino may be null. A non-null value must match an existing
+            // Periodicidade Id.
+            migrationBuilder.AddForeignKey(
+                name: "FK_Atividade_AssessoriaTreino_IdAssessoriaTreino",
+                schema: "planner",
+                table: "Atividade",
+                column: "IdAssessoriaTreino",
+                principalSchema: "planner",
+                principalTable: "Periodicidade",
+                principalColumn: "Id");
+
             // ReferenciaMetaId is required here but optional on Target itself. Every unit must
             // have a target, while a target's own reference may be absent.
             migrationBuilder.CreateTable(
@@ -435,17 +463,6 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_UnidadeMedida", x => x.Id);
-                    // This is the only relationship with a required foreign key and cascade
-                    // delete. ReferenciaMetaId is non-nullable, so every unit must point at an
-                    // existing Target. Deleting that Target removes all of its UnidadeMedida rows
-                    // with it.
-                    table.ForeignKey(
-                        name: "FK_UnidadeMedida_Target_ReferenciaMetaId",
-                        column: x => x.ReferenciaMetaId,
-                        principalSchema: "planner",
-                        principalTable: "Target",
-                        principalColumn: "Id",
-                        onDelete: ReferentialAction.Cascade);
                 });
 
             // Both foreign key columns are non-nullable. An option row cannot be inserted without
@@ -593,7 +610,7 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
                     Id = table.Column<long>(type: "bigint", nullable: false)
                         .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
                     IdPeriodidade = table.Column<long>(type: "bigint", nullable: true),
-                    IdAtendimento = table.Column<long>(type: "bigint", nullable: true)
+                    IdAtendimento = table.Column<string>(type: "text", nullable: true)
                 },
                 constraints: table =>
                 {
@@ -735,7 +752,7 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
                     DataCategorizacao = table.Column<string>(type: "text", nullable: true),
                     ReferenciaId = table.Column<string>(type: "text", nullable: true),
                     ReferenciaSerieExercicioId = table.Column<string>(type: "text", nullable: true),
-                    IdAssessoriaTreino = table.Column<string>(type: "text", nullable: true),
+                    IdAssessoriaTreino = table.Column<long>(type: "bigint", nullable: true),
                     IdTreino = table.Column<string>(type: "text", nullable: true),
                     IdInstituicaoNavigationId = table.Column<string>(type: "text", nullable: true)
                 },
@@ -745,6 +762,7 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
                     table.ForeignKey(
                         name: "FK_Exercicio_Atividade_IdTreino",
                         column: x => x.IdTreino,
+                        principalSchema: "planner",
                         principalTable: "Atividade",
                         principalColumn: "Id");
                     // This is a self-reference on Exercicio through ReferenciaId. With no delete
@@ -762,18 +780,13 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
                         principalSchema: "planner",
                         principalTable: "Periodicidade",
                         principalColumn: "Id");
-                    table.ForeignKey(
-                        name: "FK_Exercicio_SerieExercicio_ReferenciaSerieExercicioId",
-                        column: x => x.ReferenciaSerieExercicioId,
-                        principalSchema: "planner",
-                        principalTable: "SerieExercicio",
-                        principalColumn: "Id");
                     // The foreign key is on IdInstituicaoNavigationId, not on IdInstituicao,
                     // although both columns exist. The index at
                     // IX_Exercicio_IdInstituicaoNavigationId serves this column.
                     table.ForeignKey(
                         name: "FK_Exercicio_UsuarioSesmt_IdInstituicao",
                         column: x => x.IdInstituicaoNavigationId,
+                        principalSchema: "planner",
                         principalTable: "UsuarioSesmt",
                         principalColumn: "Id");
                 });
@@ -823,6 +836,19 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
                         principalTable: "UrlOptionUi",
                         principalColumn: "Id");
                 });
+
+            // This is the only relationship with a required foreign key and cascade delete.
+            // ReferenciaMetaId is non-nullable, so every unit must point at an existing Target.
+            // Deleting that Target removes all of its UnidadeMedida rows with it.
+            migrationBuilder.AddForeignKey(
+                name: "FK_UnidadeMedida_Target_ReferenciaMetaId",
+                schema: "planner",
+                table: "UnidadeMedida",
+                column: "ReferenciaMetaId",
+                principalSchema: "planner",
+                principalTable: "Target",
+                principalColumn: "Id",
+                onDelete: ReferentialAction.Cascade);
 
             // IdTaskActiviadeHistoric is text. It matches rows only where the referenced Id holds
             // the same text.
@@ -913,6 +939,7 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
                     table.ForeignKey(
                         name: "FK_Historico_Atividade_Atividade_Key",
                         column: x => x.Key,
+                        principalSchema: "planner",
                         principalTable: "Atividade",
                         principalColumn: "Id");
                     table.ForeignKey(
@@ -943,6 +970,7 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
                     table.ForeignKey(
                         name: "FK_SerieExercicio_Atividade_IdTreino",
                         column: x => x.IdTreino,
+                        principalSchema: "planner",
                         principalTable: "Atividade",
                         principalColumn: "Id");
                     // This is a self-reference on SerieExercicio through ReferenciaSerieId, with
@@ -958,9 +986,19 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
                     table.ForeignKey(
                         name: "FK_SerieExercicio_UsuarioSesmt_IdInstituicao",
                         column: x => x.IdInstituicaoNavigationId,
+                        principalSchema: "planner",
                         principalTable: "UsuarioSesmt",
                         principalColumn: "Id");
                 });
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_Exercicio_SerieExercicio_ReferenciaSerieExercicioId",
+                schema: "planner",
+                table: "Exercicio",
+                column: "ReferenciaSerieExercicioId",
+                principalSchema: "planner",
+                principalTable: "SerieExercicio",
+                principalColumn: "Id");
 
             // This table links targets to activity types. The three zone flags are nullable
             // booleans, so null is distinct from false.
@@ -1093,7 +1131,8 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
                 name: "IX_Coach_IdInstituicao",
                 schema: "planner",
                 table: "Coach",
-                column: "IdInstituicao");
+                column: "IdInstituicao",
+                unique: true);
 
             migrationBuilder.CreateIndex(
                 name: "IX_CorApp_IdConfiguracaoPlanner",
@@ -1365,8 +1404,13 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
                 name: "IconeGoogleFit",
                 schema: "planner");
 
-            // The stance tables reference each other, so dropping either one also removes the
-            // constraint that points at the other.
+            // The stance tables reference each other, so the bike-fit table's key to the stance
+            // table goes first; dropping the stance table then removes its own key.
+            migrationBuilder.DropForeignKey(
+                name: "FK_modelo_medicoesstancebikefit_ModeloMedicoesStance_Id",
+                schema: "planner",
+                table: "modelo_medicoesstancebikefit");
+
             migrationBuilder.DropTable(
                 name: "modelo_medicoesstance",
                 schema: "planner");
@@ -1392,6 +1436,10 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
                 schema: "planner");
 
             migrationBuilder.DropTable(
+                name: "Target_TipoAtividade",
+                schema: "planner");
+
+            migrationBuilder.DropTable(
                 name: "UnidadeMedida",
                 schema: "planner");
 
@@ -1414,6 +1462,10 @@ namespace Dalrazo.Planner.Api.Repositorios.Migrations.PostgreSql
 
             migrationBuilder.DropTable(
                 name: "SerieExercicio",
+                schema: "planner");
+
+            migrationBuilder.DropTable(
+                name: "UsuarioSesmt",
                 schema: "planner");
 
             // Atividade comes after Exercicio, SerieExercicio, PeriodicidadeAtendimento and

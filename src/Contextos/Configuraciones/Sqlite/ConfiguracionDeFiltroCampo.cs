@@ -94,7 +94,7 @@ public class ConfiguracionDeFiltroCampo
               .HasColumnName(nameof(FiltroCampo.ValorMin).ToUpper())
               .IsUnicode()
               .HasConversion(
-                    e => e == null ? (string?)null : JsonSerializer.Serialize(e, opciones),
+                    e => e == null ? null : JsonSerializer.Serialize(e, opciones),
                     e => e == null ? null : JsonSerializer.Deserialize<object>(e, opciones)
                 )
               .IsRequired(false)
@@ -104,7 +104,7 @@ public class ConfiguracionDeFiltroCampo
               .HasColumnName(nameof(FiltroCampo.ValorMax).ToUpper())
               .IsUnicode()
               .HasConversion(
-                    e => e == null ? (string?)null : JsonSerializer.Serialize(e, opciones),
+                    e => e == null ? null : JsonSerializer.Serialize(e, opciones),
                     e => e == null ? null : JsonSerializer.Deserialize<object>(e, opciones)
                 )
               .IsRequired(false)

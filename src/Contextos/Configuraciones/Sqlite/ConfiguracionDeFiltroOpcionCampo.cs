@@ -50,7 +50,7 @@ public class ConfiguracionDeFiltroOpcionCampo
               .HasColumnName(nameof(FiltroOpcionCampo.Valor).ToUpper())
               .IsUnicode()
               .HasConversion(
-                    e => e == null ? (string?)null : JsonSerializer.Serialize(e, opciones),
+                    e => e == null ? null : JsonSerializer.Serialize(e, opciones),
                     e => e == null ? null : JsonSerializer.Deserialize<object>(e, opciones)
                 )
               .IsRequired(false)

@@ -35,7 +35,7 @@ public class ConfiguracionDeTarea : ConfiguradorDeContextoBd<ContextoPlanner, Ta
         entity.ToTable(TABLA);
 
         entity.HasKey(e => new { e.Cod })
-              .HasName("PLN_TAREAS_PK");
+              .HasName($"{TABLA}_PK");
 
         // Column names are the upper-cased property names, so renaming a property renames its
         // column and needs a migration.
